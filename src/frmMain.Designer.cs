@@ -104,6 +104,7 @@ namespace St07Ap
             this.toolStripButton7.Name = "toolStripButton7";
             this.toolStripButton7.Text = "連動";
             this.toolStripButton7.Visible = false;
+            this.toolStripButton7.Click += new System.EventHandler(this.toolStripButton7_Click);
             // 
             // chkParallaxCor
             // 
@@ -249,6 +250,7 @@ namespace St07Ap
             this.btnSend.TabIndex = 10;
             this.btnSend.Text = "送信";
             this.btnSend.UseVisualStyleBackColor = true;
+            this.btnSend.Click += new System.EventHandler(this.btnSend_Click);
             // 
             // frmMain
             // 

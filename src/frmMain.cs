@@ -2,6 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace St07Ap
@@ -84,7 +89,10 @@ namespace St07Ap
         internal List<PointF> hits = new List<PointF>();
         internal RectangleF grpCircle = RectangleF.Empty;
 
+        //連動のポート番号 (サーバー、クライアント共通)
+        private const int PortNo = 50007;
         private List<WorkerProc> sessions = new List<WorkerProc>();
+        private WorkProce workProce;
         private TgtMsgForm2 tgtMsg;
         private Stopwatch seriesTime = new Stopwatch();
 
@@ -247,7 +255,65 @@ namespace St07Ap
 
         public void RemoveSession(object obj)
         {
-            sessions.Remove((WorkerProc)obj);
+            lock (sessions)
+            {
+                sessions.Remove((WorkerProc)obj);
+            }
+        }
+
+        //連動: サーバーなら待ち受けを、クライアントならサーバーへの接続を始める
+        private void toolStripButton7_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (gServerOrClientFlag == true)
+                {
+                    TcpListener listener = new TcpListener(IPAddress.Any, PortNo);
+                    listener.Start();
+                    Thread t = new Thread(() => AcceptProc(listener));
+                    t.IsBackground = true;
+                    t.Start();
+                    SetText("Listening on port " + PortNo);
+                }
+                else
+                {
+                    TcpClient client = new TcpClient(gCommServerIpAddr, PortNo);
+                    workProce = new WorkProce(this);
+                    workProce.Reader = new StreamReader(client.GetStream(), Encoding.UTF8);
+                    workProce.Writer = new StreamWriter(client.GetStream()) { AutoFlush = true };
+                    btnSend.Enabled = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                SetText(ex.Message);
+            }
+        }
+
+        private void AcceptProc(TcpListener listener)
+        {
+            while (true)
+            {
+                WorkerProc w = new WorkerProc(this);
+                w.Client = listener.AcceptTcpClient();
+                w.ID = Guid.NewGuid();
+                lock (sessions)
+                {
+                    sessions.Add(w);
+                }
+                Thread t = new Thread(w.Run);
+                t.IsBackground = true;
+                t.Start();
+            }
+        }
+
+        //送信 (返信を待つので UI スレッド以外で)
+        private void btnSend_Click(object sender, EventArgs e)
+        {
+            workProce.Data = txtSend.Text;
+            Thread t = new Thread(workProce.SendToServer);
+            t.IsBackground = true;
+            t.Start();
         }
 
         private void fg1_SelectionChanged(object sender, EventArgs e)
