@@ -717,10 +717,10 @@ namespace St07Ap
                 else
                 {
                     SelModeSetSub();
-                    // The end shot is row + count − 1. Once the sum reaches ShotTimes, the range
-                    // is cut off at the last shot.
+                    // The end shot is row + count − 1. Once that passes ShotTimes, the range is
+                    // cut off at the last shot.
                     int etmpInt = frmMain.Form1Instance.gFg1ActiveRow + frmMain.Form1Instance.gGroopimgAreaShotTaishoDansu;
-                    if (etmpInt < frmMain.Form1Instance.ShotTimes)
+                    if (etmpInt <= frmMain.Form1Instance.ShotTimes)
                     {
                         GroupingDispAndSet(frmMain.Form1Instance.gFg1ActiveRow, etmpInt - 1);
                     }
@@ -755,7 +755,7 @@ namespace St07Ap
                 SelModeSetSub();
 
                 int etmpInt = frmMain.Form1Instance.gFg1ActiveRow + frmMain.Form1Instance.gGroopimgAreaShotTaishoDansu;
-                if (etmpInt < frmMain.Form1Instance.ShotTimes)
+                if (etmpInt <= frmMain.Form1Instance.ShotTimes)
                 {
                     GroupingDispAndSet(frmMain.Form1Instance.gFg1ActiveRow, etmpInt - 1);
                 }

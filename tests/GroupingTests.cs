@@ -91,6 +91,21 @@ namespace St07Ap.Tests
         }
 
         [Fact]
+        public void PartCoversCountShotsWhenRowPlusCountIsShotTimes()
+        {
+            Hits(0, 0, 2, 0, 0, 2, 2, 2, 1, 1, 30, 30);
+            DataGridView fg1 = Find<DataGridView>(Main, "fg1");
+            fg1.CurrentCell = fg1.Rows[0].Cells[0];
+            GroupingForm g = OpenGrouping();
+            Find<ComboBox>(g, "comboAreaAllShotSel").SelectedIndex = 1;
+            Assert.Equal(5m, Find<NumericUpDown>(g, "nUpDnDansu").Value);
+            Assert.Equal("2.8", Text(g, "lblGrouping"));
+            Assert.Equal(fg1.DefaultCellStyle.BackColor, fg1.Rows[5].DefaultCellStyle.BackColor);
+            Find<ComboBox>(g, "cmbCentorPos").SelectedIndex = 1;
+            Assert.Equal("2.8", Text(g, "lblGrouping"));
+        }
+
+        [Fact]
         public void ZeroInClicksFollowDistanceMoaAndBasis()
         {
             Hits(12, -6, 12, -2);
