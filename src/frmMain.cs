@@ -235,6 +235,7 @@ namespace St07Ap
                     fg1.Rows[i - 1].DefaultCellStyle.BackColor = fg1.DefaultCellStyle.BackColor;
                 }
             }
+            fg1.Invalidate();
         }
 
         public void PicGroupingErase()
