@@ -198,9 +198,10 @@ namespace St07Ap
                     {
                         double dx = hits[j].X - hits[i].X;
                         double dy = hits[j].Y - hits[i].Y;
-                        if (Math.Sqrt(dx * dx + dy * dy) > max)
+                        double dist = Math.Sqrt(dx * dx + dy * dy);
+                        if (dist > max)
                         {
-                            max = Math.Sqrt(dx * dx + dy * dy);
+                            max = dist;
                             a = hits[i];
                             b = hits[j];
                         }
@@ -251,7 +252,7 @@ namespace St07Ap
 
         public void SetTextC(string s)
         {
-            txtLog.AppendText(s + Environment.NewLine);
+            SetText(s);
         }
 
         public void RemoveSession(object obj)
