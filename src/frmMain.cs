@@ -113,8 +113,9 @@ namespace St07Ap
 
         public void TargetSettingProc()
         {
-            gSubPicBoxWidth = fm2.picTarget.Width;
-            gSubPicBoxHight = fm2.picTarget.Height;
+            Rectangle screen = Screen.FromControl(fm2).Bounds;
+            gSubPicBoxWidth = screen.Width;
+            gSubPicBoxHight = screen.Height;
             fm2.picTarget.Invalidate();
         }
 
@@ -127,8 +128,8 @@ namespace St07Ap
             {
                 return;
             }
-            double x = (px - gSubPicBoxWidth / 2.0) / gPicelPerMm + gX_Hosei;
-            double y = (py - gSubPicBoxHight / 2.0) / gPicelPerMm + gY_Hosei;
+            double x = (px - fm2.picTarget.Width / 2.0) / gPicelPerMm + gX_Hosei;
+            double y = (py - fm2.picTarget.Height / 2.0) / gPicelPerMm + gY_Hosei;
             //照準補正はYが上向き
             if (chkParallaxCor.Checked == true)
             {

@@ -67,8 +67,8 @@ namespace St07Ap.Tests
         protected void Hit(double x, double y)
         {
             MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1,
-                (int)Math.Round(Main.gSubPicBoxWidth / 2.0 + x * Main.gPicelPerMm),
-                (int)Math.Round(Main.gSubPicBoxHight / 2.0 + y * Main.gPicelPerMm), 0);
+                (int)Math.Round(frmMain.fm2.picTarget.Width / 2.0 + x * Main.gPicelPerMm),
+                (int)Math.Round(frmMain.fm2.picTarget.Height / 2.0 + y * Main.gPicelPerMm), 0);
             typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(frmMain.fm2.picTarget, new object[] { e });
         }

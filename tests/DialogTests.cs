@@ -12,10 +12,11 @@ namespace St07Ap.Tests
         }
 
         [Fact]
-        public void MonitorSizeSetsScaleAndRedrawsRings()
+        public void MonitorSizeReadsScreenSetsScaleAndRedrawsRings()
         {
-            int w = Main.gSubPicBoxWidth;
-            int h = Main.gSubPicBoxHight;
+            System.Drawing.Rectangle screen = Screen.FromControl(frmMain.fm2).Bounds;
+            int w = screen.Width;
+            int h = screen.Height;
             WithDialog<frmMonitorSetting>("toolStripButton3", f =>
             {
                 Find<NumericUpDown>(f, "nUpDownMonitorSize").Value = 24;
@@ -27,10 +28,11 @@ namespace St07Ap.Tests
             Assert.Equal(Dpmm(w, h, 24), Main.gPicelPerMm, 9);
             Assert.Equal(Main.gDpmm, Main.gPicelPerMm);
 
-            System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(w, h);
-            frmMain.fm2.picTarget.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, w, h));
-            int ring = (int)Math.Round(w / 2.0 + 80 * Main.gPicelPerMm);
-            Assert.True(bmp.GetPixel(ring, h / 2).GetBrightness() < 0.8);
+            PictureBox pic = frmMain.fm2.picTarget;
+            System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(pic.Width, pic.Height);
+            pic.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, pic.Width, pic.Height));
+            int ring = (int)Math.Round(pic.Width / 2.0 + 80 * Main.gPicelPerMm);
+            Assert.True(bmp.GetPixel(ring, pic.Height / 2).GetBrightness() < 0.8);
         }
 
         [Fact]

@@ -22,7 +22,7 @@ namespace St07Ap.Tests
             Assert.True(Main.Visible);
             Assert.True(frmMain.fm2.Visible);
             Assert.Same(Main, frmMain.Form1Instance);
-            Assert.Equal(frmMain.fm2.picTarget.Width, Main.gSubPicBoxWidth);
+            Assert.Equal(Screen.FromControl(frmMain.fm2).Bounds.Width, Main.gSubPicBoxWidth);
             Assert.False(Main.toolStripButton7.Visible);
         }
 
