@@ -54,6 +54,14 @@ namespace St07Ap.Tests
             return Application.OpenForms.OfType<T>().LastOrDefault();
         }
 
+        protected System.Drawing.Bitmap Target()
+        {
+            PictureBox pic = frmMain.fm2.picTarget;
+            System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(pic.Width, pic.Height);
+            pic.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, pic.Width, pic.Height));
+            return bmp;
+        }
+
         protected void Tool(string name)
         {
             Find<ToolStrip>(Main, "toolStrip1").Items[name].PerformClick();

@@ -28,11 +28,9 @@ namespace St07Ap.Tests
             Assert.Equal(Dpmm(w, h, 24), Main.gPicelPerMm, 9);
             Assert.Equal(Main.gDpmm, Main.gPicelPerMm);
 
-            PictureBox pic = frmMain.fm2.picTarget;
-            System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(pic.Width, pic.Height);
-            pic.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, pic.Width, pic.Height));
-            int ring = (int)Math.Round(pic.Width / 2.0 + 80 * Main.gPicelPerMm);
-            Assert.True(bmp.GetPixel(ring, pic.Height / 2).GetBrightness() < 0.8);
+            System.Drawing.Bitmap bmp = Target();
+            int ring = (int)Math.Round(bmp.Width / 2.0 + 80 * Main.gPicelPerMm);
+            Assert.True(bmp.GetPixel(ring, bmp.Height / 2).GetBrightness() < 0.8);
         }
 
         [Fact]

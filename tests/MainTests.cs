@@ -8,14 +8,6 @@ namespace St07Ap.Tests
 {
     public class MainTests : AppTest
     {
-        private Bitmap Target()
-        {
-            PictureBox pic = frmMain.fm2.picTarget;
-            Bitmap bmp = new Bitmap(pic.Width, pic.Height);
-            pic.DrawToBitmap(bmp, new Rectangle(0, 0, pic.Width, pic.Height));
-            return bmp;
-        }
-
         [Fact]
         public void StartOpensMainAndTargetWindows()
         {
