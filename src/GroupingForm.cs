@@ -590,12 +590,14 @@ namespace St07Ap
                 frmMain.Form1Instance.gParallaxCorVal_Y = -dHensaY;
             }
             // In target-centre mode the correction moves the stored target centre instead. Y is
-            // subtracted, which undoes the display's Y negation, and the window closes.
+            // subtracted, which undoes the display's Y negation, and the window closes. The button
+            // is disabled first, so that the quick-mode close does not apply it a second time.
             if (frmMain.Form1Instance.gTargetCentorSetF == true)
             {
                 frmMain.Form1Instance.gX_Hosei += frmMain.Form1Instance.gParallaxCorVal_X;
                 frmMain.Form1Instance.gY_Hosei -= frmMain.Form1Instance.gParallaxCorVal_Y;
 
+                btnSiteAtach.Enabled = false;
                 this.Close();
             }
             else

@@ -226,6 +226,7 @@ namespace St07Ap
 
 		private void frmMonitorSetting_Load(object sender, EventArgs e)
 		{
+			this.LangSet();
 			decimal value = (decimal)frmMain.Form1Instance.gMonitorSize;
 			// A changed value fires nUpDownMonitorSize_ValueChanged, which sets mMonitorSize. An
 			// unchanged 31.5 leaves the field's initial 31.5. Values outside 8–54.7 throw.

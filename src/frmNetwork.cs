@@ -224,6 +224,7 @@ namespace St07Ap
 
 		private void frmNetwork_Load(object sender, EventArgs e)
 		{
+			this.LangSet();
 			if (frmMain.Form1Instance.gServerOrClientFlag)
 			{
 				this.radioButtonSever.Checked = true;

@@ -97,5 +97,21 @@ namespace St07Ap.Tests
             Assert.False(Main.gNetComRendouFlag);
             Assert.False(Main.toolStripButton7.Visible);
         }
+
+        [Fact]
+        public void DialogsFollowTheLanguageSetting()
+        {
+            Main.gLanguage = 1;
+            WithDialog<frmNetwork>("toolStripButton4", f =>
+            {
+                Assert.Equal("Network Settings", f.Text);
+                Find<Button>(f, "button2").PerformClick();
+            });
+            WithDialog<frmMonitorSetting>("toolStripButton3", f =>
+            {
+                Assert.Equal("Monitor size setting", f.Text);
+                Find<Button>(f, "btnCancel").PerformClick();
+            });
+        }
     }
 }

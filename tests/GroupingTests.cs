@@ -176,9 +176,12 @@ namespace St07Ap.Tests
             Assert.False(Main.gGrpWinDisp);
         }
 
-        [Fact]
-        public void CentreCorrectionCentresLaterHitsAndCloses()
+        [Theory]
+        [InlineData(0)]
+        [InlineData(20)]
+        public void CentreCorrectionCentresLaterHitsAndCloses(int targetType)
         {
+            Main.gT_Select = targetType;
             Hits(12, -6, 12, -2);
             GroupingForm g = OpenGrouping("toolStripButton2");
             Assert.Equal("ターゲットセンター補正", g.Text);
