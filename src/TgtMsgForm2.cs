@@ -41,8 +41,7 @@ namespace St07Ap
                     if (frmMain.Form1Instance.gScoreDetail)
                     {
                         this.Width = this.Width + 50;
-                        double scr = frmMain.Form1Instance.gScore;
-                        lblTotal.Text = scr.ToString("0.0");
+                        lblTotal.Text = frmMain.Form1Instance.gScore.ToString("0.0");
                     }
                     else
                     {
@@ -57,8 +56,7 @@ namespace St07Ap
                         if (frmMain.Form1Instance.gScoreDetail)
                         {
                             this.Width = this.Width + 100;
-                            double tsc = frmMain.Form1Instance.gTotalScore;
-                            lblTotal.Text = tsc.ToString("0.0");
+                            lblTotal.Text = frmMain.Form1Instance.gTotalScore.ToString("0.0");
 
                         }
                         else
@@ -88,9 +86,7 @@ namespace St07Ap
 
                                 // The result keeps two digits with "00". A sum of 100 or more
                                 // makes the text one character longer.
-                                string newStr = text.Substring(0, 3) + sec1.ToString("00") + text.Substring(5, 3);
-
-                                text = newStr;
+                                text = text.Substring(0, 3) + sec1.ToString("00") + text.Substring(5, 3);
                             }
                         }
 

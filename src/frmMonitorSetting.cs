@@ -212,10 +212,9 @@ namespace St07Ap
 		private void frmMonitorSetting_Load(object sender, EventArgs e)
 		{
 			this.LangSet();
-			decimal value = (decimal)frmMain.Form1Instance.gMonitorSize;
 			// A changed value fires nUpDownMonitorSize_ValueChanged, which sets mMonitorSize. An
 			// unchanged 31.5 leaves the field's initial 31.5. Values outside 8–54.7 throw.
-			this.nUpDownMonitorSize.Value = value;
+			this.nUpDownMonitorSize.Value = (decimal)frmMain.Form1Instance.gMonitorSize;
 			this.w = frmMain.Form1Instance.gSubPicBoxWidth;
 			this.h = frmMain.Form1Instance.gSubPicBoxHight;
 			if (frmMain.fm2.Visible)
@@ -225,15 +224,12 @@ namespace St07Ap
 			}
 			// For example, 1600×900 px at 24 in gives a 1835.8 px diagonal and 3.011 px/mm, so the
 			// width shows about 531.31 mm.
-			double d = Math.Sqrt(this.w * this.w + this.h * this.h) / this.mMonitorSize;
-			this.mDpmm = d / 25.4;
-			double num = 1.0 / this.mDpmm;
-			double num2 = (double)this.w * num;
-			this.txtMonitorSizeWidth.Text = num2.ToString("F2");
-			double num3 = (double)this.h * num;
-			this.txtMonitorSizeHeight.Text = num3.ToString("F2");
-			string text = $"{(int)this.w}×{(int)this.h}";
-			this.txtMonitorRezo.Text = text;
+			double dpi = Math.Sqrt(this.w * this.w + this.h * this.h) / this.mMonitorSize;
+			this.mDpmm = dpi / 25.4;
+			double mmPerPixel = 1.0 / this.mDpmm;
+			this.txtMonitorSizeWidth.Text = (this.w * mmPerPixel).ToString("F2");
+			this.txtMonitorSizeHeight.Text = (this.h * mmPerPixel).ToString("F2");
+			this.txtMonitorRezo.Text = $"{(int)this.w}×{(int)this.h}";
 			this.MaximizeBox = !this.MaximizeBox;
 			this.MinimizeBox = !this.MinimizeBox;
 		}
@@ -246,11 +242,11 @@ namespace St07Ap
 			{
 				if (frmMain.Form1Instance.gPanelDir == 0)
 				{
-					this.mDpmm *= (double)frmMain.Form1Instance.gSubPicBoxHight / 565.0;
+					this.mDpmm *= frmMain.Form1Instance.gSubPicBoxHight / 565.0;
 				}
 				else
 				{
-					this.mDpmm *= (double)frmMain.Form1Instance.gSubPicBoxWidth / 1005.0;
+					this.mDpmm *= frmMain.Form1Instance.gSubPicBoxWidth / 1005.0;
 				}
 			}
 			frmMain.Form1Instance.gMonitorSize = this.mMonitorSize;
@@ -264,15 +260,12 @@ namespace St07Ap
 			this.mMonitorSize = (double)this.nUpDownMonitorSize.Value;
 			this.w = frmMain.Form1Instance.gSubPicBoxWidth;
 			this.h = frmMain.Form1Instance.gSubPicBoxHight;
-			double d = Math.Sqrt(this.w * this.w + this.h * this.h) / this.mMonitorSize;
-			this.mDpmm = d / 25.4;
-			double num = 1.0 / this.mDpmm;
-			double num2 = (double)this.w * num;
-			this.txtMonitorSizeWidth.Text = num2.ToString("F2");
-			double num3 = (double)this.h * num;
-			this.txtMonitorSizeHeight.Text = num3.ToString("F2");
-			string text = $"{(int)this.w}×{(int)this.h}";
-			this.txtMonitorRezo.Text = text;
+			double dpi = Math.Sqrt(this.w * this.w + this.h * this.h) / this.mMonitorSize;
+			this.mDpmm = dpi / 25.4;
+			double mmPerPixel = 1.0 / this.mDpmm;
+			this.txtMonitorSizeWidth.Text = (this.w * mmPerPixel).ToString("F2");
+			this.txtMonitorSizeHeight.Text = (this.h * mmPerPixel).ToString("F2");
+			this.txtMonitorRezo.Text = $"{(int)this.w}×{(int)this.h}";
 		}
 
 		private void LangSet()

@@ -250,7 +250,7 @@ namespace St07Ap
 			frmMain.Form1Instance.gCommServerIpAddr = this.txtIPaddr.Text;
 			frmMain.Form1Instance.gNetComRendouFlag = this.chkComRendou.Checked;
 			frmMain.Form1Instance.gNetShotRendouFlag = this.chkShotRendou.Checked;
-			if (frmMain.Form1Instance.gNetComRendouFlag | frmMain.Form1Instance.gNetShotRendouFlag)
+			if (frmMain.Form1Instance.gNetComRendouFlag || frmMain.Form1Instance.gNetShotRendouFlag)
 			{
 				frmMain.Form1Instance.toolStripButton7.Visible = true;
 			}
@@ -258,8 +258,7 @@ namespace St07Ap
 			{
 				frmMain.Form1Instance.toolStripButton7.Visible = false;
 			}
-			int num = (int)this.nUpDownBls5TgtNum.Value;
-			frmMain.Form1Instance.gBls5DispTgtNum = num;
+			frmMain.Form1Instance.gBls5DispTgtNum = (int)this.nUpDownBls5TgtNum.Value;
 			// The new count is applied at once only when gT_Select is 2. Otherwise it is just
 			// stored.
 			if (frmMain.Form1Instance.gT_Select == 2)
