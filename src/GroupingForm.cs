@@ -14,10 +14,10 @@ namespace St07Ap
         {
             public double dMoaVal;
             public string MoaName;
-            public MoaConv(double p1, string p2)
+            public MoaConv(double moaVal, string moaName)
             {
-                dMoaVal = p1;
-                MoaName = p2;
+                dMoaVal = moaVal;
+                MoaName = moaName;
             }
         }
         /// <summary>
@@ -178,8 +178,7 @@ namespace St07Ap
                 {
                     frmMain.Form1Instance.gMoa = 0.25;
                 }
-                int fl = this.getMoaValIndex(frmMain.Form1Instance.gMoa);
-                cmbMoaPClick.SelectedIndex = fl;
+                cmbMoaPClick.SelectedIndex = this.getMoaValIndex(frmMain.Form1Instance.gMoa);
 
                 cmbMoaKijun.SelectedIndex = frmMain.Form1Instance.g1MoaKijun;
                 GrpWinSmlBig();
@@ -249,8 +248,6 @@ namespace St07Ap
             {
                 //ターゲットセンター計算画面
                 btnSiteAtach.Text = "センターを補正する";
-                btnSiteAtach.Width = btnSiteAtach.Width;
-                btnCancel.Left = btnCancel.Left;
 
                 this.Text = "ターゲットセンター補正";
             }
@@ -264,8 +261,7 @@ namespace St07Ap
         private void GroupingDispAndSet()
         {
             frmMain.Form1Instance.GroupingDisp(1, frmMain.Form1Instance.ShotTimes);
-            double value = (double)frmMain.Form1Instance.gGroupingVal * 10;
-            lblGrouping.Text = value.ToString("0.0");
+            lblGrouping.Text = (frmMain.Form1Instance.gGroupingVal * 10).ToString("0.0");
 
             //クイックモード用
             if (frmMain.Form1Instance.gT_Select == 20 || frmMain.Form1Instance.gT_Select == 21)
@@ -290,8 +286,8 @@ namespace St07Ap
                 // deviation.
                 if (frmMain.Form1Instance.gGroupingSentorSiteiVal == 1)
                 {
-                    dHensaX = (double)frmMain.Form1Instance.gx_sum_avg;
-                    dHensaY = -(double)frmMain.Form1Instance.gy_sum_avg;
+                    dHensaX = frmMain.Form1Instance.gx_sum_avg;
+                    dHensaY = -frmMain.Form1Instance.gy_sum_avg;
                 }
                 lblXhensaVal.Text = dHensaX.ToString("0.0");
                 lblYhensaVal.Text = dHensaY.ToString("0.0");
@@ -357,8 +353,7 @@ namespace St07Ap
         public void GroupingDispAndSet(int kaisi, int shuuryou)
         {
             frmMain.Form1Instance.GroupingDisp(kaisi, shuuryou);
-            double value = (double)frmMain.Form1Instance.gGroupingVal * 10;
-            lblGrouping.Text = value.ToString("0.0");
+            lblGrouping.Text = (frmMain.Form1Instance.gGroupingVal * 10).ToString("0.0");
 
             if (frmMain.Form1Instance.gOnlyOneStaticTarget == true)
             {
@@ -368,8 +363,8 @@ namespace St07Ap
                 dHensaY = -frmMain.Form1Instance.gGroupingHensa_Y;
                 if (frmMain.Form1Instance.gGroupingSentorSiteiVal == 1)
                 {
-                    dHensaX = (double)frmMain.Form1Instance.gx_sum_avg;
-                    dHensaY = -(double)frmMain.Form1Instance.gy_sum_avg;
+                    dHensaX = frmMain.Form1Instance.gx_sum_avg;
+                    dHensaY = -frmMain.Form1Instance.gy_sum_avg;
                 }
                 lblXhensaVal.Text = dHensaX.ToString("0.0");
                 lblYhensaVal.Text = dHensaY.ToString("0.0");
@@ -575,8 +570,8 @@ namespace St07Ap
             dHensaY = -frmMain.Form1Instance.gGroupingHensa_Y;
             if (frmMain.Form1Instance.gGroupingSentorSiteiVal == 1)
             {
-                dHensaX = (double)frmMain.Form1Instance.gx_sum_avg;
-                dHensaY = -(double)frmMain.Form1Instance.gy_sum_avg;
+                dHensaX = frmMain.Form1Instance.gx_sum_avg;
+                dHensaY = -frmMain.Form1Instance.gy_sum_avg;
             }
 
             if (frmMain.Form1Instance.chkParallaxCor.Checked == true)
@@ -652,8 +647,8 @@ namespace St07Ap
             dHensaY = -frmMain.Form1Instance.gGroupingHensa_Y;
             if (frmMain.Form1Instance.gGroupingSentorSiteiVal == 1)
             {
-                dHensaX = (double)frmMain.Form1Instance.gx_sum_avg;
-                dHensaY = -(double)frmMain.Form1Instance.gy_sum_avg;
+                dHensaX = frmMain.Form1Instance.gx_sum_avg;
+                dHensaY = -frmMain.Form1Instance.gy_sum_avg;
             }
 
             if (frmMain.Form1Instance.chkParallaxCor.Checked == true)
